@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class ItemLabel : MonoBehaviour {
+
+	public int Item;
+
+	public bool Have;
+}
