@@ -25,6 +25,7 @@ public static class Host {
 		Scene.RegisterPrefabs ();
 		Engine.SceneBuilder = Scene.Build;
 		Engine.LoadScene ();
+		Engine.Step ();
 	}
 
 	/// <summary>

@@ -136,6 +136,7 @@ public class ItemTrigger : MonoBehaviour {
 			UL.text = "1."+LangManager.LM.getLang("office")+" "+LangManager.LM.getLang("object");
 			CharacterManager.CM.ViewItem (Type);
 		} 	
+		view = Type;
 	}
 
 	public void setObjectPanel(int i, bool r){

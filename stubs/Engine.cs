@@ -76,13 +76,13 @@ namespace UnityEngine {
 		}
 
 		static void Kill(GameObject go) {
-			go.destroyed = true;
 			foreach (Transform child in go.transform) {
 				Kill(child.gameObject);
 			}
 			foreach (Component c in go.components) {
 				Send(c, "OnDestroy");
 			}
+			go.destroyed = true;
 		}
 
 		public static void Later(float delay, Action action) {
@@ -102,15 +102,19 @@ namespace UnityEngine {
 			return m == null || c.IsDestroyed ? null : m.Invoke(c, args);
 		}
 
-		public static MethodInfo Find(Type t, string method, int count) {
-			for (; t != null; t = t.BaseType) {
-				MethodInfo m = t.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly)
-					.FirstOrDefault(x => x.Name == method && x.GetParameters().Length == count);
-				if (m != null) {
-					return m;
+		static readonly Dictionary<string, MethodInfo> found = new Dictionary<string, MethodInfo>();
+
+		public static MethodInfo Find(Type type, string method, int count) {
+			string key = type.FullName + "." + method + "/" + count;
+			MethodInfo m;
+			if (!found.TryGetValue(key, out m)) {
+				for (Type t = type; t != null && m == null; t = t.BaseType) {
+					m = t.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly)
+						.FirstOrDefault(x => x.Name == method && x.GetParameters().Length == count);
 				}
+				found[key] = m;
 			}
-			return null;
+			return m;
 		}
 
 		static bool Running(Component c) {

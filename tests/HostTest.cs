@@ -15,7 +15,25 @@ public abstract class HostTest {
 	protected HostTest () {
 		CultureInfo.CurrentCulture = new CultureInfo ("en-US");
 		Environment.SetEnvironmentVariable ("PLAYERPREFS", Path.Combine (Path.GetTempPath (), Guid.NewGuid () + ".json"));
+		PhotonNetwork.offlineMode = true;
 		Host.Start ();
+	}
+
+	/// <summary>
+	/// Chooses a skin, joins and waits for the round on a map of the given type.
+	/// </summary>
+	protected static GameManager JoinRound (int mapType) {
+		Run ("CharacterManager.SelectSkin 1\nGameManager.inGame");
+		GameManager.GM.MM.Type = mapType;
+		WaitUntil (() => GameManager.GM.Team != PunTeams.Team.none, 12f);
+		return GameManager.GM;
+	}
+
+	protected static void WaitUntil (Func<bool> done, float seconds) {
+		for (int i = 0; i < seconds / Time.fixedDeltaTime && !done (); i++) {
+			Engine.Step ();
+		}
+		Assert.True (done ());
 	}
 
 	protected static string Run (string commands) {
