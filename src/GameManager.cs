@@ -594,7 +594,7 @@ public class GameManager : MonoBehaviour{
 		if ((add > 0) && Boost) {
 			add = add * 2;
 		}
-		aGold = aGold + add;
+		aGold = add;
 		// StartCoroutine runs the coroutine up to its first yield at once, so LoadGoldView reads
 		// the stored gold before the save below. That lets the label count up from the old value
 		// by aGold. Saving first would make the animation overshoot.
@@ -683,7 +683,7 @@ public class GameManager : MonoBehaviour{
 
 
 	public void addExp(int e) {
-		aExp = aExp + e;
+		aExp = e;
 		// As in addGold, the coroutine reads the stored exp before this method saves the new
 		// value, so the bar animates from the old amount.
 		StopCoroutine ("LoadLevelExpView");

@@ -16,6 +16,8 @@ public abstract class HostTest {
 		CultureInfo.CurrentCulture = new CultureInfo ("en-US");
 		Environment.SetEnvironmentVariable ("PLAYERPREFS", Path.Combine (Path.GetTempPath (), Guid.NewGuid () + ".json"));
 		PhotonNetwork.offlineMode = true;
+		PhotonNetwork.connected = true;
+		UnityEngine.Advertisements.Advertisement.result = UnityEngine.Advertisements.ShowResult.Finished;
 		Host.Start ();
 	}
 
