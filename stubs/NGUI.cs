@@ -3,17 +3,15 @@
 using System.Collections.Generic;
 using UnityEngine;
 
-public class UIWidget : MonoBehaviour { }
-
-public class UILabel : UIWidget {
+public class UILabel : MonoBehaviour {
 	public string text = "";
 }
 
-public class UITexture : UIWidget {
+public class UITexture : MonoBehaviour {
 	public Texture mainTexture;
 }
 
-public class UISprite : UIWidget {
+public class UISprite : MonoBehaviour {
 	public float fillAmount = 1f;
 }
 

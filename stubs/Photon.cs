@@ -14,7 +14,7 @@ namespace ExitGames.Client.Photon {
 [AttributeUsage(AttributeTargets.Method)]
 public class PunRPC : Attribute { }
 
-public enum PhotonTargets { All, Others, MasterClient }
+public enum PhotonTargets { All, Others }
 
 public class PunTeams {
 	public enum Team : byte { none, red, blue }
