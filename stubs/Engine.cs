@@ -134,7 +134,7 @@ namespace UnityEngine {
 			}
 			Time.time += Time.fixedDeltaTime;
 			foreach (string message in new[] { "FixedUpdate", "Update", "LateUpdate" }) {
-				foreach (MonoBehaviour b in objects.ToArray().SelectMany(g => g.components).OfType<MonoBehaviour>()) {
+				foreach (MonoBehaviour b in objects.SelectMany(g => g.components).OfType<MonoBehaviour>().ToArray()) {
 					if (Running(b) && !pendingStart.Contains(b)) {
 						Send(b, message);
 					}
