@@ -2,6 +2,8 @@ using UnityEngine;
 
 public class GameStart : MonoBehaviour {
 
+	private bool ended = false;
+
 	/// <summary>
 	/// The round's clock starts full; ManagerThread then syncs it from instantiationData[0].
 	/// </summary>
@@ -14,9 +16,14 @@ public class GameStart : MonoBehaviour {
 
 	/// <summary>
 	/// 1 the seekers are all gone, 2 the hiders are all gone, 3 the time is up, 4 the round is stopped.
+	/// A round ends once: later calls, from checks that run until this object is torn down, do nothing.
 	/// </summary>
 	[PunRPC]
 	public void gameEnd (int code) {
+		if (ended) {
+			return;
+		}
+		ended = true;
 		GameManager GM = GameManager.GM;
 		ViewManager.VM.Alert.addText (LangManager.LM.getLang ("end" + code), 5f);
 		if (GM.MyPlayer != null) {

@@ -37,6 +37,8 @@ public class RoundTests : HostTest {
 		Assert.Equal (seeker ? 3 : 12, gm.getGold ());
 		Assert.Equal ("0 0 0", gm.Hider.childCount + " " + gm.Seeker.childCount + " " + gm.inGamePlayerCount);
 		WaitUntil (() => gm.GameWait != null, 11f);
+		Assert.Equal (seeker ? 3 : 12, gm.getGold ());
+		Assert.NotEqual ("The round was stopped.", Label ("Alert"));
 		Run ("wait 0.1");
 		Assert.Contains (Label ("Count"), new[] { "9", "10" });
 		WaitUntil (() => gm.Team != PunTeams.Team.none, 12f);
@@ -49,6 +51,8 @@ public class RoundTests : HostTest {
 		Run ("wait 5.1");
 		Assert.Equal (seeker ? "All hiders are found. Seekers win!" : "The seekers are all gone. Hiders win!", Label ("Alert"));
 		Assert.True (gm.MyPlayer == null);
+		Run ("wait 5");
+		Assert.Equal ("", Label ("Alert"));
 	}
 
 	[Fact]
