@@ -137,6 +137,7 @@ public class ItemTrigger : MonoBehaviour {
 			CharacterManager.CM.ViewItem (Type);
 		} 	
 		view = Type;
+		it = false;
 	}
 
 	public void setObjectPanel(int i, bool r){

@@ -39,6 +39,9 @@ public class CatalogTests : HostTest {
 		Assert.Equal ("Delete", Label ("Delete"));
 		Run ("ItemTrigger.DeleteItem");
 		Assert.Equal ("[808080]Sofa", Label ("Item11"));
+		Run ("ItemTrigger.OnClicked\ntouch ItemTrigger Item3");
+		Assert.Null (Label ("Delete"));
+		Assert.Equal ("Item 3(Clone)", it.Item.GetChild (0).name);
 	}
 
 	[Fact]
